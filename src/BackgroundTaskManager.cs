@@ -1,0 +1,177 @@
+using System;
+using System.Reflection.Metadata.Ecma335;
+using System.Security.Principal;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.EntityFrameworkCore;
+
+namespace WeltaRia
+{
+    internal class BackgroundTaskManager
+    {
+        /// <summary>
+        /// Fires immediately on construction and then every intervalInMinutes seconds, so the
+        /// default of 20 gives a 20-second period, not 20 minutes.
+        /// </summary>
+        private readonly System.Threading.Timer timer;
+        /// <summary>
+        /// Built with the same period in seconds but idle until StartWithWinFormsTimer; its Tick
+        /// handler runs on the UI thread.
+        /// </summary>
+        private readonly System.Windows.Forms.Timer winFormsTimer;
+        private System.Threading.CancellationTokenSource cancellationTokenSource;
+        private readonly int intervalInMinutes;
+        public Home Home { get; set; }
+
+        public event EventHandler<string> TaskCompleted;
+        private bool isRunning;
+
+        public BackgroundTaskManager(Home home, int intervalInMinutes = 20)
+        {
+            this.intervalInMinutes = intervalInMinutes;
+            this.cancellationTokenSource = new System.Threading.CancellationTokenSource();
+
+            this.Home = home;
+
+            // Using System.Threading.Timer
+            this.timer = new System.Threading.Timer(
+                async _ => await ExecuteTaskAsync(),
+                null,
+                TimeSpan.Zero,
+                TimeSpan.FromSeconds(intervalInMinutes));
+
+            // Using WinForms Timer as an alternative
+            this.winFormsTimer = new System.Windows.Forms.Timer
+            {
+                Interval = (int)TimeSpan.FromSeconds(intervalInMinutes).TotalMilliseconds
+            };
+
+            this.winFormsTimer.Tick += async (sender, e) => await ExecuteTaskAsync();
+        }
+
+        public void StartWithSystemTimer()
+        {
+            if (!isRunning)
+            {
+                // Resets the due time to zero, so a start triggers an immediate check in addition
+                // to the one already fired at construction.
+                timer.Change(TimeSpan.Zero, TimeSpan.FromSeconds(intervalInMinutes));
+                isRunning = true;
+                OnTaskCompleted("Background task started with System Timer");
+            }
+        }
+
+        public void StartWithWinFormsTimer()
+        {
+            if (!isRunning)
+            {
+                winFormsTimer.Start();
+                isRunning = true;
+                OnTaskCompleted("Background task started with WinForms Timer");
+            }
+        }
+
+        public void Stop()
+        {
+            if (isRunning)
+            {
+                // Infinite for both due time and period suspends callbacks without disposing, so
+                // either start method can resume later.
+                timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+                winFormsTimer.Stop();
+                isRunning = false;
+                OnTaskCompleted("Background task stopped");
+            }
+        }
+
+        /// <summary>
+        /// Both timers route here; with the system timer, a slow check can overlap the next tick,
+        /// since nothing serializes runs.
+        /// </summary>
+        private async Task ExecuteTaskAsync()
+        {
+            try
+            {
+                if (cancellationTokenSource.Token.IsCancellationRequested)
+                    return;
+
+                // Run task on a separate thread
+                await Task.Run(async () =>
+                {
+                     // Exceptions thrown inside the Task.Run body propagate through the await and
+                     // are reported by the catch below.
+                     await VerifyDevice();
+
+                     OnTaskCompleted($"Task completed successfully");
+                });
+            }
+            catch (Exception ex)
+            {
+                OnTaskCompleted($"Task failed: {ex.Message}");
+            }
+        }
+
+        private async Task VerifyDevice()
+        {
+            if (this.Home.UserApi != null)
+            {
+                var User = await this.Home.Context.Users.AsNoTracking().FirstOrDefaultAsync();
+
+                if (User != null)
+                {
+
+                   // FirstAsync throws when no device token row exists; that surfaces as a failed
+                   // run rather than a logout.
+                   var deviceId = await  Home.Context.DeviceTokens.Select(x => x.Token).FirstAsync();
+
+                    var result = await this.Home.UserApi.CheckDevice(new Model.DTOs.LogoutDto()
+                    {
+                        DeviceId = deviceId.ToString(),
+                    });
+
+
+                    // Any non-null response from CheckDevice is treated as loss of authorization
+                    // and triggers a logout.
+                    if(result != null)
+                    {
+                        await ForceLogOut();
+                    }
+
+
+                }
+
+            }
+        }
+
+        private async Task ForceLogOut()
+        {
+            // Marshals onto the UI thread because ProcesslogOut and the notify icon belong to the
+            // Home form; the async lambda is not awaited by Invoke.
+            this.Home.Invoke(async () =>
+            {
+                await this.Home.ProcesslogOut();
+
+                this.Home.notifyIcon.ShowBalloonTip(2000, "WeltaRia", "You've been logged out automatically, this device lost authorization to the account", ToolTipIcon.Info);
+            });
+          
+        }
+
+        private void OnTaskCompleted(string message)
+        {
+            
+        }
+       
+
+        /// <summary>
+        /// Cancelling the token makes any later ExecuteTaskAsync call return before touching the
+        /// API or database.
+        /// </summary>
+        public void Dispose()
+        {
+            timer?.Dispose();
+            winFormsTimer?.Dispose();
+            cancellationTokenSource?.Cancel();
+            cancellationTokenSource?.Dispose();
+        }
+    }
+}
