@@ -147,12 +147,12 @@ namespace WeltaRia
         {
             // Marshals onto the UI thread because ProcesslogOut and the notify icon belong to the
             // Home form; the async lambda is not awaited by Invoke.
-            this.Home.Invoke(async () =>
+            this.Home.Invoke(new MethodInvoker(async () =>
             {
                 await this.Home.ProcesslogOut();
 
                 this.Home.notifyIcon.ShowBalloonTip(2000, "WeltaRia", "You've been logged out automatically, this device lost authorization to the account", ToolTipIcon.Info);
-            });
+            }));
           
         }
 

@@ -11,7 +11,7 @@ namespace WeltaRia
         public bool IsLogged { get; set; } = false;
         public bool IsOffline { get; set; } = false;
         private BackgroundTaskManager backgroundTask;
-        public string BaseUrl { get; set; } = "https://weltaria.example/";
+        public string BaseUrl { get; set; } = System.Configuration.ConfigurationManager.AppSettings["FileHostUrl"] ?? "https://weltaria.example/";
 
 
 
@@ -302,12 +302,12 @@ namespace WeltaRia
 
         /// <summary>
         /// FormattableString sends tableName as a parameter rather than splicing it into the SQL.
-        /// SqlQuery&lt;string&gt; needs the column to be named Value, hence the alias.
+        /// The keyless QueryValue maps the column named Value, hence the alias.
         /// </summary>
         async Task<bool> TableExist(string tableName)
         {
             FormattableString sql = $"SELECT name AS Value FROM sqlite_master WHERE type='table' AND name={tableName}";
-            int result = await Context.Database.SqlQuery<string>(sql).CountAsync();
+            int result = await Context.Set<Data.QueryValue>().FromSqlInterpolated(sql).CountAsync();
             return result > 0;
         }
 
@@ -606,7 +606,7 @@ namespace WeltaRia
                     "WeltaRia",
                     "catalog",
                     folder));
-            if (!root.EndsWith(Path.DirectorySeparatorChar))
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 root += Path.DirectorySeparatorChar;
             if (!Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Invalid book id.", nameof(path));
@@ -820,7 +820,7 @@ namespace WeltaRia
             {
                 using var client = new HttpClient();
                 client.Timeout = TimeSpan.FromSeconds(5);
-                var response = await client.GetAsync("https://weltaria.example/");
+                var response = await client.GetAsync(BaseUrl);
                 return response.IsSuccessStatusCode;
             }
             catch

@@ -21,7 +21,7 @@ namespace WeltaRia.Repo
     /// </summary>
     class ApiService
     {
-        private static readonly string _baseUrl = "https://store.example/api";
+        private static readonly string _baseUrl = System.Configuration.ConfigurationManager.AppSettings["ApiBaseUrl"] ?? "https://store.example/api";
       
         private readonly IWebApi _webApi;
 

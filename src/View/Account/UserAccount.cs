@@ -160,7 +160,7 @@ namespace WeltaRia.View.Account
                             Collections.Clear();
                             foreach (var book in res)
                             {
-                                var bk = new Book()
+                                var bk = new Model.Response.Book()
                                 {
                                     BookFile = book.Bookfile,
                                     BookId = book.BookId,
@@ -428,7 +428,7 @@ namespace WeltaRia.View.Account
                 var userId = await this.Home.Context.Users.Select(_ => _.UserId).FirstOrDefaultAsync();
                 if(userId is not null)
                 {
-                    string url = "https://store.example/redirect/membership/"+userId;
+                    string url = (System.Configuration.ConfigurationManager.AppSettings["MembershipUrl"] ?? "https://store.example/redirect/membership/")+userId;
                     try
                     {
                         // On .NET 8, UseShellExecute must be true for a URL to open in the default

@@ -27,7 +27,7 @@ namespace WeltaRia.View.Book
                 Datum bk = book.Data.First();
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    guna2PictureBox1.LoadAsync($"https://books.example/{bk.Thumbnail}");
+                    guna2PictureBox1.LoadAsync($"{System.Configuration.ConfigurationManager.AppSettings["ThumbnailUrl"] ?? "https://books.example/"}{bk.Thumbnail}");
                     // The second picture box is the placeholder shown until details arrive. The
                     // labels start hidden in the designer and are revealed together here.
                     guna2PictureBox2.Visible = false;
