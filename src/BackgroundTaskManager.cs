@@ -10,12 +10,11 @@ namespace WeltaRia
     internal class BackgroundTaskManager
     {
         /// <summary>
-        /// Fires immediately on construction and then every intervalInMinutes seconds, so the
-        /// default of 20 gives a 20-second period, not 20 minutes.
+        /// Fires immediately on construction and then every intervalInMinutes minutes.
         /// </summary>
         private readonly System.Threading.Timer timer;
         /// <summary>
-        /// Built with the same period in seconds but idle until StartWithWinFormsTimer; its Tick
+        /// Built with the same period but idle until StartWithWinFormsTimer; its Tick
         /// handler runs on the UI thread.
         /// </summary>
         private readonly System.Windows.Forms.Timer winFormsTimer;
@@ -38,12 +37,12 @@ namespace WeltaRia
                 async _ => await ExecuteTaskAsync(),
                 null,
                 TimeSpan.Zero,
-                TimeSpan.FromSeconds(intervalInMinutes));
+                TimeSpan.FromMinutes(intervalInMinutes));
 
             // Using WinForms Timer as an alternative
             this.winFormsTimer = new System.Windows.Forms.Timer
             {
-                Interval = (int)TimeSpan.FromSeconds(intervalInMinutes).TotalMilliseconds
+                Interval = (int)TimeSpan.FromMinutes(intervalInMinutes).TotalMilliseconds
             };
 
             this.winFormsTimer.Tick += async (sender, e) => await ExecuteTaskAsync();
@@ -55,7 +54,7 @@ namespace WeltaRia
             {
                 // Resets the due time to zero, so a start triggers an immediate check in addition
                 // to the one already fired at construction.
-                timer.Change(TimeSpan.Zero, TimeSpan.FromSeconds(intervalInMinutes));
+                timer.Change(TimeSpan.Zero, TimeSpan.FromMinutes(intervalInMinutes));
                 isRunning = true;
                 OnTaskCompleted("Background task started with System Timer");
             }
@@ -158,7 +157,7 @@ namespace WeltaRia
 
         private void OnTaskCompleted(string message)
         {
-            
+            TaskCompleted?.Invoke(this, message);
         }
        
 

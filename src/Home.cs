@@ -270,7 +270,7 @@ namespace WeltaRia
                 guna2TileButton1.Checked = true;
             }
 
-            await DirectoryManager.RetryDeleteDirectoryAsync(Application.StartupPath + "/catalog", 3, 1000);
+            await DirectoryManager.RetryDeleteDirectoryAsync(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WeltaRia", "catalog"), 3, 1000);
             UpdateTitle(null);
             backgroundTask.Stop();
         }
@@ -298,6 +298,9 @@ namespace WeltaRia
                 await Context.Database.ExecuteSqlRawAsync("DELETE FROM sqlite_sequence WHERE name = 'UserStats'");
                 await Context.Database.ExecuteSqlRawAsync("DELETE FROM sqlite_sequence WHERE name = 'UserMemberships'");
             }
+            // The rows went behind the context's back: forget the entities it still tracks, so the
+            // next sign-in does not collide with them.
+            foreach (var entry in Context.ChangeTracker.Entries().ToList()) entry.State = EntityState.Detached;
         }
 
         /// <summary>
