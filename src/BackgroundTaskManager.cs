@@ -114,14 +114,16 @@ namespace WeltaRia
         {
             if (this.Home.UserApi != null)
             {
-                var User = await this.Home.Context.Users.AsNoTracking().FirstOrDefaultAsync();
+                // A context of its own: this runs off the UI thread, which keeps using Home's.
+                using var context = new Data.AppDbContext();
+                var User = await context.Users.AsNoTracking().FirstOrDefaultAsync();
 
                 if (User != null)
                 {
 
                    // FirstAsync throws when no device token row exists; that surfaces as a failed
                    // run rather than a logout.
-                   var deviceId = await  Home.Context.DeviceTokens.Select(x => x.Token).FirstAsync();
+                   var deviceId = await  context.DeviceTokens.Select(x => x.Token).FirstAsync();
 
                     var result = await this.Home.UserApi.CheckDevice(new Model.DTOs.LogoutDto()
                     {

@@ -55,9 +55,9 @@ namespace WeltaRia.View
 
         internal void ShowBooks(IEnumerable<BookItem> books)
         {
+            var tiles = books.ToArray();
             flowLayoutPanel1.Controls.Clear();
-            foreach (var book in books)
-                flowLayoutPanel1.Controls.Add(book);
+            flowLayoutPanel1.Controls.AddRange(tiles);
         }
     }
 }

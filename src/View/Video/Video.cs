@@ -62,11 +62,10 @@ namespace WeltaRia.View.Video
                     // created again.
                     flowLayoutPanel2.Controls.Clear();
 
-                    // Distinct uses case-sensitive comparison, but the filters ignore case. For
-                    // example, "Math" and "math" give two buttons, and each of them shows both
-                    // sets of tiles.
-                    var subjectList = videos.Data.Select(p => p.SubjectName).Distinct();
-                    var classList = videos.Data.Select(p => p.ClassName).Distinct();
+                    // Distinct ignores case, as the filters do, so "Math" and "math" give one
+                    // button that shows both sets of tiles.
+                    var subjectList = videos.Data.Select(p => p.SubjectName).Distinct(StringComparer.OrdinalIgnoreCase);
+                    var classList = videos.Data.Select(p => p.ClassName).Distinct(StringComparer.OrdinalIgnoreCase);
 
 
                     foreach (var subject in subjectList)
