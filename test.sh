@@ -8,6 +8,7 @@ dotnet build tests/WeltaRia.Tests/WeltaRia.Tests.csproj -nologo -v q -clp:Errors
 RUNNER="$(dotnet msbuild tests/WeltaRia.Tests/WeltaRia.Tests.csproj -getProperty:PkgXunit_runner_console)/tools/net472/xunit.console.exe"
 export XDG_DATA_HOME="$(mktemp -d)" MONO_IOMAP=all
 mkdir -p TestResults
+rm -f TestResults/results.xml
 XVFB=(); [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
 timeout 1800 "${XVFB[@]}" mono "$RUNNER" tests/WeltaRia.Tests/bin/Debug/net48/WeltaRia.Tests.dll -parallel none -noshadow -xml TestResults/results.xml "$@"
 rc=$?
