@@ -19,6 +19,17 @@ namespace WeltaRia.Tests
             return true;
         };
 
+        /// <summary>Types the user's name and password into a new login form and signs in.</summary>
+        private static LoginForm SignIn(Home home, string username)
+        {
+            var login = new LoginForm(home);
+            Type(login, "userTxt", username);
+            Type(login, "passTxt", "password123");
+            login.Show();
+            Ui.Click(login, "signInBtn_Click");
+            return login;
+        }
+
         private static async Task<bool> Verified(Home home) =>
             home.IsLogged && home.UserApi != null && await home.Context.Users.CountAsync() == 1;
 
@@ -31,11 +42,7 @@ namespace WeltaRia.Tests
             await home.ProcesslogOut();
             using var dialogs = new Dialogs();
 
-            var login = new LoginForm(home);
-            Type(login, "userTxt", user.Username!);
-            Type(login, "passTxt", "password123");
-            login.Show();
-            Ui.Click(login, "signInBtn_Click");
+            var login = SignIn(home, user.Username!);
 
             await Ui.Until(() => home.IsLogged && login.IsDisposed);
             Assert.Equal($"Welcome Back: {user.Username} - WeltaRia", home.Text);
@@ -53,11 +60,7 @@ namespace WeltaRia.Tests
             var user = await App.NewUser(home);
             using var dialogs = new Dialogs { OnForm = EnterCode(user.Username!) };
 
-            var login = new LoginForm(home);
-            Type(login, "userTxt", user.Email!);
-            Type(login, "passTxt", "password123");
-            login.Show();
-            Ui.Click(login, "signInBtn_Click");
+            var login = SignIn(home, user.Email!);
 
             await Ui.Until(() => home.IsLogged && login.IsDisposed);
             Assert.True(await Verified(home));
@@ -78,11 +81,7 @@ namespace WeltaRia.Tests
             using var dialogs = new Dialogs { Answer = DialogResult.Yes };
             dialogs.OnForm = form => form is OtpForm otp && otp.IsDeviceReset && EnterCode(user.Username!)(form);
 
-            var login = new LoginForm(home);
-            Type(login, "userTxt", user.Username!);
-            Type(login, "passTxt", "password123");
-            login.Show();
-            Ui.Click(login, "signInBtn_Click");
+            var login = SignIn(home, user.Username!);
 
             await Ui.Until(() => home.IsLogged && login.IsDisposed);
             Assert.StartsWith("Device Limit Reached", dialogs.Messages[0]);

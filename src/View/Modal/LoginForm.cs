@@ -14,35 +14,30 @@ namespace WeltaRia.View.Modal
 
         private readonly Panel loginPanel = new Panel { Dock = DockStyle.Fill };
         private readonly Panel registerPanel = new Panel { Dock = DockStyle.Fill, Visible = false };
-        private readonly Guna2TextBox userTxt = Field("Username or e-mail", 50);
-        private readonly Guna2TextBox passTxt = Field("Password", 100, true);
-        private readonly Guna2TextBox fNameTxt = Field("First name", 20);
-        private readonly Guna2TextBox lNameTxt = Field("Last name", 65);
-        private readonly Guna2TextBox regUserTxt = Field("Username", 110);
-        private readonly Guna2TextBox emailTxt = Field("E-mail", 155);
-        private readonly Guna2TextBox regPassTxt = Field("Password", 200, true);
+        private readonly Guna2TextBox userTxt = Field("Username or e-mail", 68);
+        private readonly Guna2TextBox passTxt = Field("Password", 130, true);
+        private readonly Guna2TextBox fNameTxt = Field("First name", 30);
+        private readonly Guna2TextBox lNameTxt = Field("Last name", 92);
+        private readonly Guna2TextBox regUserTxt = Field("Username", 154);
+        private readonly Guna2TextBox emailTxt = Field("E-mail", 216);
+        private readonly Guna2TextBox regPassTxt = Field("Password", 278, true);
 
         public LoginForm(Home home)
         {
             Home = home;
             Text = "Sign In";
-            ClientSize = new Size(380, 320);
+            ClientSize = new Size(380, 410);
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
 
             loginPanel.Controls.Add(new Label { Text = "Sign in to WeltaRia", Font = new Font("Segoe UI", 12F, FontStyle.Bold), Location = new Point(20, 12), AutoSize = true });
-            loginPanel.Controls.Add(userTxt);
-            loginPanel.Controls.Add(passTxt);
-            loginPanel.Controls.Add(Button("Sign In", 150, signInBtn_Click));
-            loginPanel.Controls.Add(Button("Create an account", 200, (s, e) => ShowRegister(true), false));
+            foreach (var field in new[] { userTxt, passTxt }) AddField(loginPanel, field);
+            loginPanel.Controls.Add(Button("Sign In", 185, signInBtn_Click));
+            loginPanel.Controls.Add(Button("Create an account", 235, (s, e) => ShowRegister(true), false));
 
-            registerPanel.Controls.Add(fNameTxt);
-            registerPanel.Controls.Add(lNameTxt);
-            registerPanel.Controls.Add(regUserTxt);
-            registerPanel.Controls.Add(emailTxt);
-            registerPanel.Controls.Add(regPassTxt);
-            registerPanel.Controls.Add(Button("Register", 245, registerBtn_Click));
-            registerPanel.Controls.Add(Button("I have an account", 285, (s, e) => ShowRegister(false), false));
+            foreach (var field in new[] { fNameTxt, lNameTxt, regUserTxt, emailTxt, regPassTxt }) AddField(registerPanel, field);
+            registerPanel.Controls.Add(Button("Register", 325, registerBtn_Click));
+            registerPanel.Controls.Add(Button("I have an account", 370, (s, e) => ShowRegister(false), false));
 
             Controls.Add(loginPanel);
             Controls.Add(registerPanel);
@@ -55,6 +50,13 @@ namespace WeltaRia.View.Modal
             PlaceholderText = placeholder,
             UseSystemPasswordChar = password
         };
+
+        /// <summary>A field with its name above it.</summary>
+        private static void AddField(Panel panel, Guna2TextBox field)
+        {
+            panel.Controls.Add(new Label { Text = field.PlaceholderText, AutoSize = true, Location = new Point(20, field.Top - 18) });
+            panel.Controls.Add(field);
+        }
 
         private static Guna2Button Button(string text, int top, EventHandler click, bool primary = true)
         {
