@@ -12,7 +12,7 @@ namespace WeltaRia
             // see https://aka.ms/applicationconfiguration.
 
             ApplicationConfiguration.Initialize();
-            // Home owns the database context and API client the background check relies on.
+            // Home owns the API client the background check relies on.
             Application.Run(new Home());
         }
     }
