@@ -11,8 +11,6 @@ namespace WeltaRia.Tests
 
         private static string Label(UserAccount page, string name) => Ui.Field<Label>(page, name).Text;
 
-        private static void Type(Control page, string field, string text) => Ui.Field<Guna.UI2.WinForms.Guna2TextBox>(page, field).Text = text;
-
         private static async Task<UserAccount> OpenAccount(Home home)
         {
             Ui.Click(home, "guna2TileButton9_Click");
@@ -59,8 +57,8 @@ namespace WeltaRia.Tests
             var user = await App.SignedInUser(home);
             var page = await OpenAccount(home);
             using var dialogs = new Dialogs();
-            Type(page, "fTxt", "Amaka");
-            Type(page, "aTxt", "3 Lagos Street");
+            Ui.Type(page, "fTxt", "Amaka");
+            Ui.Type(page, "aTxt", "3 Lagos Street");
 
             Assert.Equal("Profile updated!", await Run(dialogs, page, "guna2Button2_Click"));
             var server = await home.UserApi!.GetUserAsync(user.UserId);
@@ -77,8 +75,8 @@ namespace WeltaRia.Tests
             await Grant(user.Username!, null, 1000);
             var page = await OpenAccount(home);
             using var dialogs = new Dialogs();
-            Type(page, "txtToUser", "tunde");
-            Type(page, "txtAmount", "250");
+            Ui.Type(page, "txtToUser", "tunde");
+            Ui.Type(page, "txtAmount", "250");
 
             Assert.Equal("Successfully transferred ₦250.00 store credit.", await Run(dialogs, page, "btnTransfer_Click"));
             Assert.Equal("₦750.00", Label(page, "lblReferralBonusValue"));
@@ -115,7 +113,7 @@ namespace WeltaRia.Tests
             };
             foreach (var (field, text, handler, message) in cases)
             {
-                Type(page, field, text);
+                Ui.Type(page, field, text);
                 if (handler != "skip") Assert.Equal(message, await Run(dialogs, page, handler));
             }
 

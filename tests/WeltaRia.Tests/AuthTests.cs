@@ -8,13 +8,11 @@ namespace WeltaRia.Tests
     {
         public AuthTests() => Server.Start();
 
-        private static void Type(Control form, string field, string text) => Ui.Field<Guna.UI2.WinForms.Guna2TextBox>(form, field).Text = text;
-
         /// <summary>Answers the OTP form with the newest code the stand-in sent the user.</summary>
         private static Func<Form, bool> EnterCode(string username) => form =>
         {
             if (form is not OtpForm otp) return false;
-            Type(otp, "otpTxt", Server.CodeFor(username).Result);
+            Ui.Type(otp, "otpTxt", Server.CodeFor(username).Result);
             Ui.Click(otp, "guna2TileButton1_Click");
             return true;
         };
@@ -23,8 +21,8 @@ namespace WeltaRia.Tests
         private static LoginForm SignIn(Home home, string username)
         {
             var login = new LoginForm(home);
-            Type(login, "userTxt", username);
-            Type(login, "passTxt", "password123");
+            Ui.Type(login, "userTxt", username);
+            Ui.Type(login, "passTxt", "password123");
             login.Show();
             Ui.Click(login, "signInBtn_Click");
             return login;
@@ -98,11 +96,11 @@ namespace WeltaRia.Tests
             using var dialogs = new Dialogs { OnForm = EnterCode(name) };
 
             var login = new LoginForm(home);
-            Type(login, "fNameTxt", "Ngozi");
-            Type(login, "lNameTxt", "Eze");
-            Type(login, "regUserTxt", name);
-            Type(login, "emailTxt", name + "@example.test");
-            Type(login, "regPassTxt", "password123");
+            Ui.Type(login, "fNameTxt", "Ngozi");
+            Ui.Type(login, "lNameTxt", "Eze");
+            Ui.Type(login, "regUserTxt", name);
+            Ui.Type(login, "emailTxt", name + "@example.test");
+            Ui.Type(login, "regPassTxt", "password123");
             login.Show();
             Ui.Click(login, "registerBtn_Click");
 
@@ -118,7 +116,7 @@ namespace WeltaRia.Tests
             using var dialogs = new Dialogs();
             var login = new LoginForm(home);
             foreach (var (field, text) in new[] { ("fNameTxt", "A"), ("lNameTxt", "B"), ("regUserTxt", "demo"), ("emailTxt", "new@example.test"), ("regPassTxt", "password123") })
-                Type(login, field, text);
+                Ui.Type(login, field, text);
             Ui.Click(login, "registerBtn_Click");
             await Ui.Until(() => dialogs.Messages.Count == 1);
             Assert.Equal("Username is already taken", dialogs.Messages[0]);
@@ -191,7 +189,7 @@ namespace WeltaRia.Tests
             var otp = new OtpForm(home, "nobody", new LoginForm(home));
             foreach (var code in new[] { "123456", "12345a7" })
             {
-                Type(otp, "otpTxt", code);
+                Ui.Type(otp, "otpTxt", code);
                 Ui.Click(otp, "guna2TileButton1_Click");
             }
             await Ui.Until(() => dialogs.Messages.Count == 2);

@@ -17,7 +17,7 @@ namespace WeltaRia.Tests
             Assert.Equal("WeltaRia", home.Text);
             Assert.Equal(4, home.Context.Database.GetAppliedMigrations().Count());
             Assert.Equal(1, await home.Context.DeviceTokens.CountAsync());
-            Assert.Same(home.HomeContent, Ui.Field<Panel>(home, "desktopPanel").Controls[0]);
+            Assert.Same(home.HomeContent, App.Page(home));
         });
 
         [Fact]

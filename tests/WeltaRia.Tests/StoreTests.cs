@@ -7,8 +7,6 @@ namespace WeltaRia.Tests
     {
         public StoreTests() => Server.Start();
 
-        private static Control Page(Home home) => Ui.Field<Panel>(home, "desktopPanel").Controls[0];
-
         private static List<BookItem> Tiles(Control page) =>
             Ui.Field<FlowLayoutPanel>(page, "flowLayoutPanel1").Controls.OfType<BookItem>().ToList();
 
@@ -17,7 +15,7 @@ namespace WeltaRia.Tests
         private static async Task<BookDetails> OpenDetails(Home home, BookItem tile)
         {
             await Ui.Call(tile, "Open");
-            var details = Assert.IsType<BookDetails>(Page(home));
+            var details = Assert.IsType<BookDetails>(App.Page(home));
             await Ui.Until(() => Ui.Field<Label>(details, "title").Visible);
             return details;
         }
@@ -45,7 +43,7 @@ namespace WeltaRia.Tests
             var home = await App.Start();
             Ui.Click(home, "guna2TileButton2_Click");
 
-            Assert.Same(home.Store, Page(home));
+            Assert.Same(home.Store, App.Page(home));
             await Ui.Until(() => Tiles(home.Store).Count == 3);
             var details = await OpenDetails(home, Tiles(home.Store)[0]);
             Assert.Equal("Numbers, expressions and simple equations.", Ui.Field<Label>(details, "desc").Text);
@@ -58,7 +56,7 @@ namespace WeltaRia.Tests
             var home = await App.Start();
             await App.SignedInUser(home);
             home.OpenChildForm(new BookDetails(home, "3"));
-            var details = (BookDetails)Page(home);
+            var details = (BookDetails)App.Page(home);
 
             Ui.Click(details, "buyBtn_Click");
             await Ui.Until(() => Badge(home) == "1");

@@ -7,8 +7,6 @@ namespace WeltaRia.Tests
     {
         public VideoOfflineTrayTests() => Server.Start();
 
-        private static Control Page(Home home) => Ui.Field<Panel>(home, "desktopPanel").Controls[0];
-
         private static List<Guna2Button> Buttons(Control page, string panel) =>
             Ui.Field<FlowLayoutPanel>(page, panel).Controls.OfType<Guna2Button>().ToList();
 
@@ -32,7 +30,7 @@ namespace WeltaRia.Tests
         public void Videos_ListsEveryVideo_WithAButtonPerSubjectAndClass() => Ui.Run(async () =>
         {
             var home = await VideosPage();
-            Assert.Same(home.Video, Page(home));
+            Assert.Same(home.Video, App.Page(home));
             Assert.Equal(new[] { "Mathematics", "Biology", "English" }, Buttons(home.Video, "flowLayoutPanel2").Select(b => b.Text));
             Assert.Equal(new[] { "JSS 1", "SS 1" }, Buttons(home.Video, "flowLayoutPanel3").Select(b => b.Text));
         });
@@ -59,18 +57,25 @@ namespace WeltaRia.Tests
             Assert.Equal("algebra-1,algebra-2,cells,grammar", Shown(home));
         });
 
+        /// <summary>A Home whose connection probe fails, shown and gone offline.</summary>
+        private static async Task<Home> StartOffline()
+        {
+            var home = new Home { BaseUrl = "http://127.0.0.1:1/" };
+            home.Show();
+            await Ui.Until(() => home.IsOffline, 20);
+            return home;
+        }
+
         [Fact]
         public void Offline_AtStart_ShowsOfflinePageAndDisablesNav_OnlineRestores() => Ui.Run(async () =>
         {
             App.ResetDatabase();
-            var home = new Home { BaseUrl = "http://127.0.0.1:1/" };
-            home.Show();
-            await Ui.Until(() => home.IsOffline, 20);
-            Assert.Same(home.Offline, Page(home));
+            var home = await StartOffline();
+            Assert.Same(home.Offline, App.Page(home));
             Assert.False(Ui.Field<Control>(home, "guna2TileButton2").Enabled);
 
             await Ui.Call(home, "OnlineMode");
-            await Ui.Until(() => Page(home) == home.HomeContent);
+            await Ui.Until(() => App.Page(home) == home.HomeContent);
             Assert.False(home.IsOffline);
             Assert.True(Ui.Field<Control>(home, "guna2TileButton2").Enabled);
         });
@@ -83,10 +88,8 @@ namespace WeltaRia.Tests
             await App.SignedInUser(first);
             first.Dispose();
 
-            var home = new Home { BaseUrl = "http://127.0.0.1:1/" };
-            home.Show();
-            await Ui.Until(() => home.IsOffline, 20);
-            Assert.Same(home.Account, Page(home));
+            var home = await StartOffline();
+            Assert.Same(home.Account, App.Page(home));
             Assert.True(home.IsLogged);
         });
 
