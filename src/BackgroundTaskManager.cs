@@ -133,6 +133,7 @@ namespace WeltaRia
 
                     // Any non-null response from CheckDevice is treated as loss of authorization
                     // and triggers a logout.
+                    // A check that never reached the server throws instead: a failed run, not a logout.
                     if(result != null)
                     {
                         await ForceLogOut();

@@ -325,12 +325,16 @@ namespace WeltaRia.Repo
         /// <summary>
         /// Uses the same null-on-success convention as Logout. It shares LogoutDto as its request
         /// body.
+        /// A request that never reaches the server throws: that is no answer about the device.
         /// </summary>
         public async Task<BasicResponse> CheckDevice(LogoutDto dto)
         {
             try
             {
                 var response = await _webApi.CheckDevice(dto);
+
+                if (response.HasRequestError(out var requestError))
+                    throw requestError;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -347,6 +351,10 @@ namespace WeltaRia.Repo
                     }
                     return JsonConvert.DeserializeObject<BasicResponse>(response?.Error?.Content);
                 }
+            }
+            catch (ApiRequestException)
+            {
+                throw;
             }
             catch (Exception ex)
             {

@@ -19,7 +19,7 @@ namespace WeltaRia.Tests
             return page;
         }
 
-        private static async Task Grant(string username, string? bookId, decimal bonus = 0) =>
+        internal static async Task Grant(string username, string? bookId, decimal bonus = 0) =>
             await Server.Post("/test/grant", $"{{\"username\":\"{username}\",\"bookId\":{(bookId == null ? "null" : $"\"{bookId}\"")},\"referralBonus\":{bonus}}}");
 
         private static async Task<string> Run(Dialogs dialogs, Control page, string handler)

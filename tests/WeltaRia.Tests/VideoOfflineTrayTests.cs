@@ -57,13 +57,24 @@ namespace WeltaRia.Tests
             Assert.Equal("algebra-1,algebra-2,cells,grammar", Shown(home));
         });
 
-        /// <summary>A Home whose connection probe fails, shown and gone offline.</summary>
+        /// <summary>
+        /// A Home started with no connection: neither its connection probe nor the store's web
+        /// service answers, shown and gone offline. Later ApiServices reach the service again.
+        /// </summary>
         private static async Task<Home> StartOffline()
         {
-            var home = new Home { BaseUrl = "http://127.0.0.1:1/" };
-            home.Show();
-            await Ui.Until(() => home.IsOffline, 20);
-            return home;
+            FakeServer.PointApiAt("http://127.0.0.1:1/api");
+            try
+            {
+                var home = new Home { BaseUrl = "http://127.0.0.1:1/" };
+                home.Show();
+                await Ui.Until(() => home.IsOffline, 20);
+                return home;
+            }
+            finally
+            {
+                FakeServer.PointApiAt(Server.Url + "/api");
+            }
         }
 
         [Fact]
@@ -85,12 +96,26 @@ namespace WeltaRia.Tests
         {
             App.ResetDatabase();
             var first = await App.Start();
-            await App.SignedInUser(first);
+            var user = await App.SignedInUser(first);
+            await AccountTests.Grant(user.Username!, "1");
+            await Ui.Call(first, "DownloadUserCatalog");
+            await Ui.Until(() => File.Exists(first.GenerateSavePath("1")));
             first.Dispose();
 
             var home = await StartOffline();
+            // The next device check, which cannot reach the server either.
+            var messages = new List<string>();
+            var manager = Ui.Field<BackgroundTaskManager>(home, "backgroundTask");
+            manager.Stop();
+            manager.TaskCompleted += (s, m) => { lock (messages) messages.Add(m); };
+            manager.StartWithSystemTimer();
+            await Ui.Until(() => { lock (messages) return messages.Any(m => m.StartsWith("Task failed") || m == "Background task stopped"); });
+
             Assert.Same(home.Account, App.Page(home));
             Assert.True(home.IsLogged);
+            Assert.Equal($"Welcome Back: {user.Username} - WeltaRia", home.Text);
+            Assert.Equal(1, home.Context.Users.Count());
+            Assert.True(File.Exists(home.GenerateSavePath("1")));
         });
 
         [Fact]
