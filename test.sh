@@ -12,7 +12,6 @@ rm -f TestResults/results.xml
 XVFB=(); [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
 timeout 1800 "${XVFB[@]}" mono "$RUNNER" tests/WeltaRia.Tests/bin/Debug/net48/WeltaRia.Tests.dll -parallel none -noshadow -xml TestResults/results.xml "$@"
 rc=$?
-pkill -f "StoreServer.dll --urls http://127.0.0.1:5081" || true
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 try:
