@@ -27,6 +27,8 @@ namespace PdfiumViewer
     {
         private int _page = 1;
 
+        public PdfRenderer() => ResizeRedraw = true;
+
         public PdfDocument? Document { get; set; }
 
         public int Page
