@@ -176,6 +176,8 @@ namespace WeltaRia.Tests
             manager.StartWithSystemTimer();
 
             await Ui.Until(() => !home.IsLogged);
+            // The sign-out ends by stopping the check: its retried folder clean-up must not reach the next test.
+            await Ui.Until(() => { lock (messages) return messages.Count(m => m == "Background task stopped") == 2; });
             Assert.Equal(0, await home.Context.Users.CountAsync());
             lock (messages) Assert.Contains("Background task started with System Timer", messages);
         });
