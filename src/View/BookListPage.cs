@@ -38,7 +38,7 @@ namespace WeltaRia.View
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            Invoke(new MethodInvoker(async () =>
+            BeginInvoke(new MethodInvoker(async () =>
             {
                 try
                 {
