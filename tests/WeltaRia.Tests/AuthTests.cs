@@ -8,12 +8,15 @@ namespace WeltaRia.Tests
     {
         public AuthTests() => Server.Start();
 
-        /// <summary>Answers the OTP form with the newest code the stand-in sent the user.</summary>
-        private static Func<Form, bool> EnterCode(string username) => form =>
+        /// <summary>Answers the OTP form with the code the stand-in sent the user after the earlier ones.</summary>
+        private static Func<Form, bool> EnterCode(string username, int earlier) => form =>
         {
             if (form is not OtpForm otp) return false;
-            Ui.Type(otp, "otpTxt", Server.CodeFor(username).Result);
-            Ui.Click(otp, "guna2TileButton1_Click");
+            Ui.Aside(async () =>
+            {
+                Ui.Type(otp, "otpTxt", await Server.CodeFor(username, earlier));
+                Ui.Click(otp, "guna2TileButton1_Click");
+            });
             return true;
         };
 
@@ -56,7 +59,7 @@ namespace WeltaRia.Tests
             App.ResetDatabase();
             var home = await App.Start();
             var user = await App.NewUser(home);
-            using var dialogs = new Dialogs { OnForm = EnterCode(user.Username!) };
+            using var dialogs = new Dialogs { OnForm = EnterCode(user.Username!, 1) };
 
             var login = SignIn(home, user.Email!);
 
@@ -71,13 +74,14 @@ namespace WeltaRia.Tests
             App.ResetDatabase();
             var home = await App.Start();
             var user = await App.NewUser(home);
-            foreach (var device in new[] { "other-1", "other-2" })
+            // The new account's code was the first; each sign-in elsewhere sends one more.
+            foreach (var (device, earlier) in new[] { ("other-1", 1), ("other-2", 2) })
             {
                 await home.Api.LoginUser(new LoginDto { Username = user.Username!, Password = "password123", DeviceId = device });
-                await home.Api.VerifyOtp(user.UserId, new VerifyOtpDto { DeviceId = device, Otp = int.Parse(await Server.CodeFor(user.Username!)) });
+                await home.Api.VerifyOtp(user.UserId, new VerifyOtpDto { DeviceId = device, Otp = int.Parse(await Server.CodeFor(user.Username!, earlier)) });
             }
             using var dialogs = new Dialogs { Answer = DialogResult.Yes };
-            dialogs.OnForm = form => form is OtpForm otp && otp.IsDeviceReset && EnterCode(user.Username!)(form);
+            dialogs.OnForm = form => form is OtpForm otp && otp.IsDeviceReset && EnterCode(user.Username!, 3)(form);
 
             var login = SignIn(home, user.Username!);
 
@@ -93,7 +97,7 @@ namespace WeltaRia.Tests
             App.ResetDatabase();
             var home = await App.Start();
             var name = "newreader" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using var dialogs = new Dialogs { OnForm = EnterCode(name) };
+            using var dialogs = new Dialogs { OnForm = EnterCode(name, 0) };
 
             var login = new LoginForm(home);
             Ui.Type(login, "fNameTxt", "Ngozi");
@@ -171,7 +175,7 @@ namespace WeltaRia.Tests
 
             // Another device resets the account's devices, which drops this one.
             await home.Api.ResetDevicesAsync(new ResetDeviceDto { Username = user.Username!, Password = "password123" });
-            await home.Api.VerifyDeviceResetOtpAsync(new VerifyDeviceResetOtpDto { DeviceId = "elsewhere", UserId = user.UserId, Otp = int.Parse(await Server.CodeFor(user.Username!)) });
+            await home.Api.VerifyDeviceResetOtpAsync(new VerifyDeviceResetOtpDto { DeviceId = "elsewhere", UserId = user.UserId, Otp = int.Parse(await Server.CodeFor(user.Username!, 1)) });
             manager.Stop();
             manager.StartWithSystemTimer();
 
