@@ -10,7 +10,8 @@ namespace WeltaRia
     internal class BackgroundTaskManager
     {
         /// <summary>
-        /// Fires immediately on construction and then every intervalInMinutes minutes.
+        /// Built idle, as the WinForms timer is: StartWithSystemTimer fires it at once and then
+        /// every intervalInMinutes minutes, and Stop suspends it.
         /// </summary>
         private readonly System.Threading.Timer timer;
         /// <summary>
@@ -36,7 +37,7 @@ namespace WeltaRia
             this.timer = new System.Threading.Timer(
                 async _ => await ExecuteTaskAsync(),
                 null,
-                TimeSpan.Zero,
+                System.Threading.Timeout.InfiniteTimeSpan,
                 TimeSpan.FromMinutes(intervalInMinutes));
 
             // Using WinForms Timer as an alternative
@@ -52,8 +53,7 @@ namespace WeltaRia
         {
             if (!isRunning)
             {
-                // Resets the due time to zero, so a start triggers an immediate check in addition
-                // to the one already fired at construction.
+                // Sets the due time to zero, so a start triggers an immediate check.
                 timer.Change(TimeSpan.Zero, TimeSpan.FromMinutes(intervalInMinutes));
                 isRunning = true;
                 OnTaskCompleted("Background task started with System Timer");

@@ -187,6 +187,22 @@ namespace WeltaRia.Tests
         });
 
         [Fact]
+        public void DeviceCheck_StoppedBeforeItStarts_RunsNoCheck() => Ui.Run(async () =>
+        {
+            App.ResetDatabase();
+            var home = await App.Start();
+            await App.SignedInUser(home);
+            var manager = new BackgroundTaskManager(home);
+            var messages = new List<string>();
+            manager.TaskCompleted += (s, m) => { lock (messages) messages.Add(m); };
+
+            manager.Stop();
+            await Task.Delay(1000);
+            manager.Dispose();
+            lock (messages) Assert.Empty(messages);
+        });
+
+        [Fact]
         public void OtpForm_CodeNotSevenDigits_IsRefusedBeforeAnyCall() => Ui.Run(async () =>
         {
             App.ResetDatabase();
