@@ -372,9 +372,9 @@ namespace WeltaRia
                         return;
                     }
                     if(!BookExists(bookPath))
-                       SaveBookFile(BaseUrl + book.BookFile, bookPath);
+                       await SaveBookFile(BaseUrl + book.BookFile, bookPath);
                     if(!BookExists(imagePath))
-                         SaveBookFile(BaseUrl + book.Thumbnail, imagePath);
+                         await SaveBookFile(BaseUrl + book.Thumbnail, imagePath);
                     await SaveBookAsync(book);
             }
         }
@@ -392,8 +392,8 @@ namespace WeltaRia
                 if (!res.Bookfile.Equals(book.BookFile, StringComparison.OrdinalIgnoreCase))
                 {
                     string path = GenerateSavePath(book.BookId);
-                    SaveNewBookFile(BaseUrl + book.BookFile, path, book);
-                    SaveBookFile(BaseUrl + book.Thumbnail, GenerateImageSavePath(book.BookId));
+                    await SaveNewBookFile(BaseUrl + book.BookFile, path, book);
+                    await SaveBookFile(BaseUrl + book.Thumbnail, GenerateImageSavePath(book.BookId));
                 }
                 else
                 {

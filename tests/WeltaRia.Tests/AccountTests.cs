@@ -165,14 +165,14 @@ namespace WeltaRia.Tests
             var user = await App.SignedInUser(home);
             await Grant(user.Username!, "2");
             await Ui.Call(home, "DownloadUserCatalog");
-            await Ui.Until(() => File.Exists(home.GenerateSavePath("2")));
+            Assert.True(File.Exists(home.GenerateSavePath("2")));
             long before = new FileInfo(home.GenerateSavePath("2")).Length;
 
             await Server.Post("/test/book-file", "{\"bookId\":\"2\",\"file\":\"files/books/algebra-2.pdf\"}");
             try
             {
                 await Ui.Call(home, "DownloadUserCatalog");
-                await Ui.Until(() => home.Context.Catalogs.AsNoTracking().Single().Bookfile == "files/books/algebra-2.pdf");
+                Assert.Equal("files/books/algebra-2.pdf", home.Context.Catalogs.AsNoTracking().Single().Bookfile);
                 Assert.NotEqual(before, new FileInfo(home.GenerateSavePath("2")).Length);
             }
             finally
