@@ -481,8 +481,8 @@ namespace WeltaRia
         {
             try
             {
-                var httpClient = new HttpClient();
-                var response = await httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead);
+                using var httpClient = new HttpClient();
+                using var response = await httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead);
                 // Throws on a non-2xx status before any directory or file is created.
                 response.EnsureSuccessStatusCode();
 
