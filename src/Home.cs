@@ -209,7 +209,7 @@ namespace WeltaRia
                         userStat.ReferralBonus = decimal.TryParse(res.Data.ReferralBonus, out decimal referralBonus) ? referralBonus : 0m;
                     }
                     var res2 = await UserApi.GetUserMembershipAsync(response.User.UserId);
-                    if (res2 != null && res2.Data != null)
+                    if (res2 != null && res2.Data != null && res2.Data.UserMembership != null)
                     {
                         var userMembership = await Context.UserMemberships.FirstOrDefaultAsync();
 

@@ -122,6 +122,28 @@ namespace WeltaRia.Tests
         });
 
         [Fact]
+        public void AccountPage_MembershipMissingFromTheCacheOrTheAnswer_StillLoads() => Ui.Run(async () =>
+        {
+            App.ResetDatabase();
+            var home = await App.Start();
+            var user = await App.SignedInUser(home);
+            await home.Context.Database.ExecuteSqlRawAsync("DELETE FROM UserMemberships");
+
+            Ui.Click(home, "guna2TileButton9_Click");
+            var page = home.Account;
+            await Ui.Until(() => Label(page, "lblMembershipValue") == "Basic" && page.Cursor == Cursors.Default);
+            Assert.Equal("Basic", (await home.Context.UserMemberships.AsNoTracking().SingleAsync()).MembershipName);
+
+            using (new FakeServer(200, path => path.EndsWith("membership") ? "{\"data\":{\"membership\":{\"membership_name\":\"Gold\"}}}"
+                : "{\"data\":{\"username\":\"x\",\"bookCount\":\"0\",\"referralBonus\":\"0\",\"referralCount\":\"0\"}}"))
+            {
+                await home.ProcessLoggedUser(new Model.Response.LoginResponse { Token = "t", User = new Model.Response.User { UserId = user.UserId } });
+                await page.LoadContent();
+            }
+            Assert.Equal("Basic", Label(page, "lblMembershipValue"));
+        });
+
+        [Fact]
         public void MembershipLabel_ShowsForeverExpiredOrTheDate() => Ui.Run(async () =>
         {
             App.ResetDatabase();

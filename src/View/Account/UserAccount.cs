@@ -207,8 +207,12 @@ namespace WeltaRia.View.Account
             if (this.Home.UserApi != null && !string.IsNullOrEmpty(this.UserId))
             {
                 var res = await this.Home.UserApi.GetUserMembershipAsync(this.UserId);
-                if (res != null && res.Data != null)
+                if (res != null && res.Data != null && res.Data.UserMembership != null)
                 {
+                    // With no cached row yet, one is added here, so the save below caches the
+                    // server's values.
+                    member ??= (await this.Home.Context.UserMemberships.AddAsync(
+                        new Model.UserMembership { MembershipId = res.Data.UserMembership.MembershipId })).Entity;
                     member.MembershipName = res.Data.Membership.MembershipName;
                     member.ExpiryDate = (DateOnly)res.Data?.UserMembership?.ExpiryDate;
 
