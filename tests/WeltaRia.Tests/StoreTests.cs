@@ -69,6 +69,21 @@ namespace WeltaRia.Tests
         });
 
         [Fact]
+        public void BookDetails_LookupFailsOrFindsNoBook_KeepsThePlaceholder() => Ui.Run(async () =>
+        {
+            App.ResetDatabase();
+            var home = await App.Start();
+            var details = new BookDetails(home, "404");
+            await Ui.Call(details, "GetBookAsync");
+            using (new FakeServer(200, "{\"data\":[]}"))
+            {
+                typeof(Home).GetProperty("Api", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(home, new Repo.ApiService());
+                await Ui.Call(details, "GetBookAsync");
+            }
+            Assert.Equal("label1", Ui.Field<Label>(details, "title").Text);
+        });
+
+        [Fact]
         public void BookDetails_SignedOut_BuyAndSaveDoNothing() => Ui.Run(async () =>
         {
             App.ResetDatabase();

@@ -19,11 +19,19 @@ namespace WeltaRia.View.Book
         }
         private async Task GetBookAsync()
         {
-            BookResponse book = await Home.Api.GetBookAsync(BookId);
-            if (book.Data != null)
+            BookResponse book;
+            // A lookup that fails, or finds no book, keeps the placeholder on screen.
+            try
             {
-                // Data must hold at least one entry, because First throws on an empty list. Only
-                // the first book is shown.
+                book = await Home.Api.GetBookAsync(BookId);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            if (book.Data != null && book.Data.Any())
+            {
+                // Only the first book is shown.
                 Datum bk = book.Data.First();
                 this.Invoke(new MethodInvoker(() =>
                 {
