@@ -25,7 +25,8 @@ namespace PdfiumViewer
 
     public class PdfRenderer : Control
     {
-        private int _page = 1;
+        /// <summary>The page's index: the first page is 0.</summary>
+        private int _page;
 
         public PdfRenderer() => ResizeRedraw = true;
 
@@ -40,7 +41,7 @@ namespace PdfiumViewer
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            string text = $"Page {Page} of {Document?.PageCount ?? 0}";
+            string text = $"Page {Page + 1} of {Document?.PageCount ?? 0}";
             TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
@@ -59,7 +60,7 @@ namespace PdfiumViewer
         public PdfDocument? Document
         {
             get => Renderer.Document;
-            set { Renderer.Document = value; Renderer.Page = 1; }
+            set { Renderer.Document = value; Renderer.Page = 0; }
         }
 
         public PdfViewerZoomMode ZoomMode { get; set; }

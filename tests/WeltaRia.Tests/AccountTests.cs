@@ -229,14 +229,16 @@ namespace WeltaRia.Tests
             Assert.Equal("Algebra Basics", reader.Text);
             Assert.Equal(3, reader.PdfViewer.Document!.PageCount);
             Assert.Equal(3, pageBox.Maximum);
+            // The renderer counts pages from 0, the page box from 1.
+            Ui.Click(reader, "guna2TileButton4_Click");
+            Assert.Equal((1, 2m), (reader.PdfViewer.Renderer.Page, pageBox.Value));
             Ui.Click(reader, "guna2TileButton4_Click");
             Ui.Click(reader, "guna2TileButton4_Click");
-            Ui.Click(reader, "guna2TileButton4_Click");
-            Assert.Equal((3, 3m), (reader.PdfViewer.Renderer.Page, pageBox.Value));
+            Assert.Equal((2, 3m), (reader.PdfViewer.Renderer.Page, pageBox.Value));
             Ui.Click(reader, "guna2TileButton1_Click");
-            Assert.Equal((2, 2m), (reader.PdfViewer.Renderer.Page, pageBox.Value));
+            Assert.Equal((1, 2m), (reader.PdfViewer.Renderer.Page, pageBox.Value));
             pageBox.Value = 1;
-            Assert.Equal(1, reader.PdfViewer.Renderer.Page);
+            Assert.Equal(0, reader.PdfViewer.Renderer.Page);
 
             var key = reader.GetType().GetMethod("PdfViewerForm_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!;
             key.Invoke(reader, new object?[] { null, new KeyEventArgs(Keys.F) });

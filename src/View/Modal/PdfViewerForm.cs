@@ -57,9 +57,10 @@ namespace WeltaRia.View.Modal
         {
             if (guna2NumericUpDown1.Value < PdfViewer.Document.PageCount)
             {
-                // Incrementing Value below fires ValueChanged, which sets Page again to the same
-                // number.
-                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value + 1;
+                // The renderer counts pages from 0 and the box from 1, so the next page's index is
+                // the box's current value. Incrementing Value below fires ValueChanged, which sets
+                // Page again to the same index.
+                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value;
                 guna2NumericUpDown1.Value++;
             }
         }
@@ -69,8 +70,8 @@ namespace WeltaRia.View.Modal
             if (guna2NumericUpDown1.Value > 1)
             {
                 // Decrementing Value below fires ValueChanged, which sets Page again to the same
-                // number.
-                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value - 1;
+                // index.
+                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value - 2;
                 guna2NumericUpDown1.Value--;
             }
         }
@@ -80,7 +81,7 @@ namespace WeltaRia.View.Modal
             // The range check keeps a value outside the document from reaching the renderer.
             if (guna2NumericUpDown1.Value >= 1 && guna2NumericUpDown1.Value <= PdfViewer.Document.PageCount)
             {
-                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value;
+                PdfViewer.Renderer.Page = (int)guna2NumericUpDown1.Value - 1;
             }
         }
         private void ToggleFullscreen()
