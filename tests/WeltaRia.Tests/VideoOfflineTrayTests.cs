@@ -33,6 +33,12 @@ namespace WeltaRia.Tests
             Assert.Same(home.Video, App.Page(home));
             Assert.Equal(new[] { "Mathematics", "Biology", "English" }, Buttons(home.Video, "flowLayoutPanel2").Select(b => b.Text));
             Assert.Equal(new[] { "JSS 1", "SS 1" }, Buttons(home.Video, "flowLayoutPanel3").Select(b => b.Text));
+
+            var shown = home.Video.Videos[0];
+            Ui.Click(home, "guna2TileButton5_Click");
+            await Ui.Until(() => home.Video.Videos.Count == 4 && home.Video.Videos[0] != shown);
+            Assert.Equal(new[] { "Mathematics", "Biology", "English" }, Buttons(home.Video, "flowLayoutPanel2").Select(b => b.Text));
+            Assert.Equal(new[] { "JSS 1", "SS 1" }, Buttons(home.Video, "flowLayoutPanel3").Select(b => b.Text));
         });
 
         [Fact]

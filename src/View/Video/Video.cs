@@ -58,9 +58,11 @@ namespace WeltaRia.View.Video
                 Invoke(new MethodInvoker(() =>
                 {
                     Videos.Clear();
-                    // This removes the subject buttons from any earlier load before they are
-                    // created again.
+                    // This removes the subject and class buttons from any earlier load before they
+                    // are created again, and the selection they held.
                     flowLayoutPanel2.Controls.Clear();
+                    flowLayoutPanel3.Controls.Clear();
+                    CurrentSubject = CurrentClass = string.Empty;
 
                     // Distinct ignores case, as the filters do, so "Math" and "math" give one
                     // button that shows both sets of tiles.
