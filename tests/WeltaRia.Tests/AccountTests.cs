@@ -122,7 +122,7 @@ namespace WeltaRia.Tests
         });
 
         [Fact]
-        public void AccountPage_MembershipMissingFromTheCacheOrTheAnswer_StillLoads() => Ui.Run(async () =>
+        public void AccountPage_MembershipOrStatsMissingFromTheCacheOrTheAnswer_StillLoads() => Ui.Run(async () =>
         {
             App.ResetDatabase();
             var home = await App.Start();
@@ -134,8 +134,7 @@ namespace WeltaRia.Tests
             await Ui.Until(() => Label(page, "lblMembershipValue") == "Basic" && page.Cursor == Cursors.Default);
             Assert.Equal("Basic", (await home.Context.UserMemberships.AsNoTracking().SingleAsync()).MembershipName);
 
-            using (new FakeServer(200, path => path.EndsWith("membership") ? "{\"data\":{\"membership\":{\"membership_name\":\"Gold\"}}}"
-                : "{\"data\":{\"username\":\"x\",\"bookCount\":\"0\",\"referralBonus\":\"0\",\"referralCount\":\"0\"}}"))
+            using (new FakeServer(200, path => path.EndsWith("membership") ? "{\"data\":{\"membership\":{\"membership_name\":\"Gold\"}}}" : "{\"data\":{\"username\":\"x\"}}"))
             {
                 await home.ProcessLoggedUser(new Model.Response.LoginResponse { Token = "t", User = new Model.Response.User { UserId = user.UserId } });
                 await page.LoadContent();

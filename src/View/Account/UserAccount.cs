@@ -80,9 +80,9 @@ namespace WeltaRia.View.Account
                     user.FirstName = res.Data.FirstName;
                     user.Phone = res.Data.Tel;
 
-                    lblBooksPurchasedValue.Text = res.Data.BookCount.ToString();
-                    lblReferralBonusValue.Text = res.Data.ReferralBonus.ToString();
-                    lblReferralCountValue.Text = res.Data.ReferralCount.ToString();
+                    lblBooksPurchasedValue.Text = res.Data.BookCount?.ToString();
+                    lblReferralBonusValue.Text = res.Data.ReferralBonus?.ToString();
+                    lblReferralCountValue.Text = res.Data.ReferralCount?.ToString();
 
                     // The total appears only when both strings parse. For example, "1500.50" and
                     // "3000" give ₦4,500.50, but either value failing gives "N/A".
