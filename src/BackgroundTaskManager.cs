@@ -147,11 +147,11 @@ namespace WeltaRia
 
         private async Task ForceLogOut()
         {
-            // Marshals onto the UI thread because ProcesslogOut and the notify icon belong to the
+            // Marshals onto the UI thread because ProcessLogOut and the notify icon belong to the
             // Home form; the async lambda is not awaited by Invoke.
             this.Home.Invoke(new MethodInvoker(async () =>
             {
-                await this.Home.ProcesslogOut();
+                await this.Home.ProcessLogOut();
 
                 this.Home.notifyIcon.ShowBalloonTip(2000, "WeltaRia", "You've been logged out automatically, this device lost authorization to the account", ToolTipIcon.Info);
             }));

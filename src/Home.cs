@@ -67,7 +67,7 @@ namespace WeltaRia
                 backgroundTask.Stop();
                 backgroundTask.Dispose();
             };
-            // This is a static event, so it holds a reference to the form until Form1_FormClosing
+            // This is a static event, so it holds a reference to the form until Home_FormClosing
             // unsubscribes. It is raised off the UI thread, which is why OfflineMode and
             // OnlineMode go through Invoke.
             System.Net.NetworkInformation.NetworkChange.NetworkAvailabilityChanged += NetworkChange_NetworkAvailabilityChanged;
@@ -252,7 +252,7 @@ namespace WeltaRia
         /// Wipes the local session. Account and Cart are rebuilt only when Account was the page on
         /// screen. OpenChildForm runs first, so the discarded Account page is no longer displayed.
         /// </summary>
-        public async Task ProcesslogOut()
+        public async Task ProcessLogOut()
         {
             await ClearDatabaseAsync();
             acctBtn.Visible = false;
@@ -720,7 +720,7 @@ namespace WeltaRia
                                 DeviceId = deviceId.ToString()
                             });
                             if (res == null)
-                                await ProcesslogOut();
+                                await ProcessLogOut();
                             else
                             {
                                 MessageBox.Show("Unexpected error occurred", "Sign Out", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -773,7 +773,7 @@ namespace WeltaRia
             notifyIcon.DoubleClick += NotifyIcon_DoubleClick;
 
             // Disposing the tray icon on close stops it from staying in the notification area.
-            this.FormClosing += new FormClosingEventHandler(Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(Home_FormClosing);
         }
 
         private void NotifyIcon_DoubleClick(object sender, EventArgs e)
@@ -799,7 +799,7 @@ namespace WeltaRia
         }
 
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Home_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (notifyIcon != null)
             {

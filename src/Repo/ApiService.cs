@@ -85,7 +85,7 @@ namespace WeltaRia.Repo
             }
         }
 
-        public async Task<SearchResponse> SearchBoksAsync(string query)
+        public async Task<SearchResponse> SearchBooksAsync(string query)
         {
             var response = await _webApi.SearchBooks(query);
 

@@ -40,7 +40,7 @@ namespace WeltaRia.Tests
             App.ResetDatabase();
             var home = await App.Start();
             var user = await App.SignedInUser(home);
-            await home.ProcesslogOut();
+            await home.ProcessLogOut();
             using var dialogs = new Dialogs();
 
             var login = SignIn(home, user.Username!);

@@ -145,7 +145,7 @@ namespace WeltaRia.Tests
             await Ui.Call(Tiles(home.Bookmark)[0], "RemoveAsync");
             Assert.Equal("3", Assert.Single(Tiles(home.Bookmark)).Book!.BookId);
 
-            await home.ProcesslogOut();
+            await home.ProcessLogOut();
             await home.Bookmark.LoadContent();
             Assert.Empty(Tiles(home.Bookmark));
             await home.GetCartCountAsync();

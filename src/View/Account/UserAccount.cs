@@ -287,7 +287,7 @@ namespace WeltaRia.View.Account
             if (option == DialogResult.Yes)
             {
                 // Logout finishes before the home content is opened.
-                await this.Home.ProcesslogOut();
+                await this.Home.ProcessLogOut();
                 this.Home.OpenChildForm(this.Home.HomeContent);
             }
         }

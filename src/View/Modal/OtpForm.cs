@@ -63,7 +63,7 @@ namespace WeltaRia.View.Modal
                 return;
             }
             Cursor = Cursors.WaitCursor;
-            Model.Response.LoginResponse response = !IsDeviceReset ? await VerifyDeviceOto() : await VerifyResetOtp();
+            Model.Response.LoginResponse response = !IsDeviceReset ? await VerifyDeviceOtp() : await VerifyResetOtp();
             if (response != null)
             {
                 // Both a token and a user are required to count as success; otherwise the server's
@@ -89,7 +89,7 @@ namespace WeltaRia.View.Modal
                 Cursor = Cursors.Default;
             }
         }
-        private async Task<Model.Response.LoginResponse> VerifyDeviceOto()
+        private async Task<Model.Response.LoginResponse> VerifyDeviceOtp()
         {
             if (User != null)
             {

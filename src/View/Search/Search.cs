@@ -23,7 +23,7 @@ namespace WeltaRia.View.Search
         {
             // An empty query is not sent; the earlier results stay.
             if (string.IsNullOrWhiteSpace(queryTxt.Text)) return;
-            var res = await Home.Api.SearchBoksAsync(queryTxt.Text.Trim());
+            var res = await Home.Api.SearchBooksAsync(queryTxt.Text.Trim());
             if (res == null) return;
             ShowBooks(res.Book?.Select(b => new BookItem(Home, false, b)) ?? Enumerable.Empty<BookItem>());
             matches.Text = $"Classes: {string.Join(", ", res.Class?.Select(c => c.ClassName) ?? [])}\n" +
