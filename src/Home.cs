@@ -127,7 +127,7 @@ namespace WeltaRia
                 await Context.DeviceTokens.AddAsync(new Model.DeviceToken { Token = new Guid(deviceId) });
                 await Context.SaveChangesAsync();
             }
-            return deviceId.ToString();
+            return deviceId;
         }
 
         /// <summary>
@@ -486,7 +486,6 @@ namespace WeltaRia
                 // Throws on a non-2xx status before any directory or file is created.
                 response.EnsureSuccessStatusCode();
 
-                var totalBytes = response.Content.Headers.ContentLength ?? -1L;
                 var directoryPath = Path.GetDirectoryName(saveLocation);
                 if (!Directory.Exists(directoryPath))
                 {
@@ -506,12 +505,10 @@ namespace WeltaRia
                 {
                     var buffer = new byte[8192]; 
                     int bytesRead = 0;
-                    long totalBytesRead = 0;
 
                     while ((bytesRead = await downloadStream.ReadAsync(buffer, 0, buffer.Length)) > 0)
                     {
                         await fileStream.WriteAsync(buffer, 0, bytesRead);
-                        totalBytesRead += bytesRead;
                     }
                 }
                 // File.Move without overwrite throws if the target exists, so an existing file is

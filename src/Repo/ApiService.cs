@@ -371,9 +371,7 @@ namespace WeltaRia.Repo
         /// </summary>
         public async Task<BasicResponse> ResendOtp(string userId)
         {
-           var response = await _webApi.ResendOTP(userId);
-
-            return response;
+            return await _webApi.ResendOTP(userId);
         }
 
         /// <summary>
@@ -381,9 +379,7 @@ namespace WeltaRia.Repo
         /// </summary>
         public async Task<BasicResponse> ResendResetDeviceOtpAsync(string userId)
         {
-            var response = await _webApi.ResendResetDeviceOTP(userId);
-
-            return response;
+            return await _webApi.ResendResetDeviceOTP(userId);
         }
 
         /// <summary>

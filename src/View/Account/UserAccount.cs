@@ -126,8 +126,7 @@ namespace WeltaRia.View.Account
         {
             if(this.Home.UserApi != null)
             {
-                var b = await this.Home.UserApi.GetUserCatalogAsync();
-                var books =  b;
+                var books = await this.Home.UserApi.GetUserCatalogAsync();
                 if (books != null && books.Books != null)
                 {
                     // The delegate is async, so Invoke returns at its first await and does not
@@ -152,8 +151,7 @@ namespace WeltaRia.View.Account
                     // If the server returns no catalog, the list is rebuilt from the cached
                     // Catalogs rows, each mapped to a Book. If UserApi is null, nothing is loaded
                     // and the placeholder item stays.
-                    var b_ = await this.Home.Context.Catalogs.ToListAsync();
-                    var res =  b_;
+                    var res = await this.Home.Context.Catalogs.ToListAsync();
                     if (res != null)
                     {
                         Invoke(new MethodInvoker(delegate {
@@ -214,7 +212,7 @@ namespace WeltaRia.View.Account
                     member ??= (await this.Home.Context.UserMemberships.AddAsync(
                         new Model.UserMembership { MembershipId = res.Data.UserMembership.MembershipId })).Entity;
                     member.MembershipName = res.Data.Membership.MembershipName;
-                    member.ExpiryDate = (DateOnly)res.Data?.UserMembership?.ExpiryDate;
+                    member.ExpiryDate = res.Data.UserMembership.ExpiryDate;
 
                     if (int.TryParse(res.Data.UserMembership.DeviceAccess, out int deviceAccess))
                         member.DeviceAccess = deviceAccess;

@@ -236,8 +236,7 @@ namespace WeltaRia.View.Video
                 // the same button clears the filter instead of applying it again.
                 if (!string.Equals(btn?.Tag?.ToString(), "clicked", StringComparison.OrdinalIgnoreCase))
                 {
-                    var btnTxt = btn?.Text?.ToString();
-                    FilterClass(btnTxt);
+                    FilterClass(btn.Text);
                     btn.Tag = "clicked";
                 }
                 else
@@ -280,8 +279,7 @@ namespace WeltaRia.View.Video
                 // the same button clears the filter instead of applying it again.
                 if (!string.Equals(btn?.Tag?.ToString(), "clicked", StringComparison.OrdinalIgnoreCase))
                 {
-                    var btnTxt = btn?.Text?.ToString();
-                    FilterSubject(btnTxt);
+                    FilterSubject(btn.Text);
                     btn.Tag = "clicked";
                 }
                 else
@@ -307,8 +305,8 @@ namespace WeltaRia.View.Video
                     {
                         if(video is not null)
                         {
-                            var subject = video?.Tag?.ToString();
-                            var className = video?.Text?.ToString();
+                            var subject = video.Tag?.ToString();
+                            var className = video.Text;
 
                             if(subject is not null)
                             {
@@ -346,8 +344,8 @@ namespace WeltaRia.View.Video
                     {
                         if (video is not null)
                         {
-                            var className = video?.Text?.ToString();
-                            var subject = video?.Tag?.ToString();
+                            var className = video.Text;
+                            var subject = video.Tag?.ToString();
                             if(className is not null)
                             {
                                 // This mirrors FilterSubject: the class alone, or the class
@@ -386,8 +384,8 @@ namespace WeltaRia.View.Video
                     {
                         if(!string.IsNullOrEmpty(CurrentSubject) ||  !string.IsNullOrEmpty(CurrentClass))
                         {
-                            var className = video?.Text?.ToString();
-                            var subject = video?.Tag?.ToString();
+                            var className = video.Text;
+                            var subject = video.Tag?.ToString();
                             // The subject is checked before the class. The button just unchecked
                             // has already been cleared, so at most one of the two values is still
                             // set here.
