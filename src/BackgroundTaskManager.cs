@@ -1,6 +1,4 @@
 using System;
-using System.Reflection.Metadata.Ecma335;
-using System.Security.Principal;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
@@ -101,7 +99,7 @@ namespace WeltaRia
                      // are reported by the catch below.
                      await VerifyDevice();
 
-                     OnTaskCompleted($"Task completed successfully");
+                     OnTaskCompleted("Task completed successfully");
                 });
             }
             catch (Exception ex)
@@ -116,9 +114,9 @@ namespace WeltaRia
             {
                 // A context of its own: this runs off the UI thread, which keeps using Home's.
                 using var context = new Data.AppDbContext();
-                var User = await context.Users.AsNoTracking().FirstOrDefaultAsync();
+                var user = await context.Users.AsNoTracking().FirstOrDefaultAsync();
 
-                if (User != null)
+                if (user != null)
                 {
 
                    // FirstAsync throws when no device token row exists; that surfaces as a failed

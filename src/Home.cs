@@ -494,14 +494,14 @@ namespace WeltaRia
 
                 // The file is written to "{dir}\temp\download_N" with N in 1..9999.
                 // GetDirectoryName on that path gives "{dir}\temp", the folder created next.
-                var tempDir =$"{directoryPath}\\temp\\download_{new Random().Next(1, 10000)}";
-                var tempDirPath  = Path.GetDirectoryName(tempDir);
+                var tempFilePath =$"{directoryPath}\\temp\\download_{new Random().Next(1, 10000)}";
+                var tempDirPath  = Path.GetDirectoryName(tempFilePath);
                 if (!Directory.Exists(tempDirPath))
                 {
                     Directory.CreateDirectory(tempDirPath);
                 }
                 using (var downloadStream = await response.Content.ReadAsStreamAsync())
-                using (var fileStream = File.Create(tempDir))
+                using (var fileStream = File.Create(tempFilePath))
                 {
                     var buffer = new byte[8192]; 
                     int bytesRead = 0;
@@ -514,15 +514,15 @@ namespace WeltaRia
                 // File.Move without overwrite throws if the target exists, so an existing file is
                 // deleted first.
                 if (!File.Exists(saveLocation))
-                    File.Move(tempDir, saveLocation);
+                    File.Move(tempFilePath, saveLocation);
                 else
                 {
                     File.Delete(saveLocation);
-                    File.Move(tempDir, saveLocation);
+                    File.Move(tempFilePath, saveLocation);
                 }
-                if (File.Exists(tempDir))
+                if (File.Exists(tempFilePath))
                 {
-                    File.Delete(tempDir);
+                    File.Delete(tempFilePath);
                 }
             }
             catch (HttpRequestException ex)

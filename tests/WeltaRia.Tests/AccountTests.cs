@@ -43,7 +43,7 @@ namespace WeltaRia.Tests
             Assert.Equal("Chidi", Ui.Field<Control>(page, "fTxt").Text);
             Assert.Equal(user.Username, Ui.Field<Control>(page, "uTxt").Text);
             Assert.Equal("Basic", Label(page, "lblMembershipValue"));
-            Assert.Equal("Forever", Label(page, "lblAccountCreatedValue"));
+            Assert.Equal("Forever", Label(page, "lblMemberTillValue"));
             Assert.Equal("2", Label(page, "lblDeviceAccessValue"));
             Assert.Equal("₦0.00", Label(page, "lblAmountSpentValue"));
             Assert.Equal("Chidi", (await home.Context.Users.AsNoTracking().SingleAsync()).FirstName);
@@ -156,7 +156,7 @@ namespace WeltaRia.Tests
                 member.ExpiryDate = expiry;
                 await home.Context.SaveChangesAsync();
                 await Ui.Call(page, "GetMembership", (string?)null);
-                Assert.Equal(label, Label(page, "lblAccountCreatedValue"));
+                Assert.Equal(label, Label(page, "lblMemberTillValue"));
             }
             Assert.Equal("Gold", Label(page, "lblMembershipValue"));
         });

@@ -111,9 +111,9 @@ namespace WeltaRia.View.Account
             bonusPanel = new Guna.UI2.WinForms.Guna2Panel();
             lblReferralBonusTitle = new Label();
             lblReferralBonusValue = new Label();
-            createdPanel = new Guna.UI2.WinForms.Guna2Panel();
-            lblAccountCreatedTitle = new Label();
-            lblAccountCreatedValue = new Label();
+            memberTillPanel = new Guna.UI2.WinForms.Guna2Panel();
+            lblMemberTillTitle = new Label();
+            lblMemberTillValue = new Label();
             panel7 = new Panel();
             grpStoreCredit = new Guna.UI2.WinForms.Guna2GroupBox();
             lblToUser = new Label();
@@ -176,7 +176,7 @@ namespace WeltaRia.View.Account
             membershipPanel.SuspendLayout();
             referralPanel.SuspendLayout();
             bonusPanel.SuspendLayout();
-            createdPanel.SuspendLayout();
+            memberTillPanel.SuspendLayout();
             panel7.SuspendLayout();
             grpStoreCredit.SuspendLayout();
             tabCollection.SuspendLayout();
@@ -290,7 +290,7 @@ namespace WeltaRia.View.Account
             flowLayoutPanel2.Controls.Add(membershipPanel);
             flowLayoutPanel2.Controls.Add(referralPanel);
             flowLayoutPanel2.Controls.Add(bonusPanel);
-            flowLayoutPanel2.Controls.Add(createdPanel);
+            flowLayoutPanel2.Controls.Add(memberTillPanel);
             flowLayoutPanel2.Controls.Add(panel7);
             flowLayoutPanel2.Dock = DockStyle.Fill;
             flowLayoutPanel2.Location = new Point(0, 0);
@@ -580,43 +580,43 @@ namespace WeltaRia.View.Account
             lblReferralBonusValue.TabIndex = 1;
             lblReferralBonusValue.Text = "₦0.00";
             // 
-            // createdPanel
+            // memberTillPanel
             // 
-            createdPanel.BackColor = Color.Transparent;
-            createdPanel.BorderRadius = 12;
-            createdPanel.Controls.Add(lblAccountCreatedTitle);
-            createdPanel.Controls.Add(lblAccountCreatedValue);
-            createdPanel.CustomizableEdges = customizableEdges19;
-            createdPanel.FillColor = Color.FromArgb(245, 245, 245);
-            createdPanel.Location = new Point(189, 235);
-            createdPanel.Name = "createdPanel";
-            createdPanel.ShadowDecoration.Color = Color.FromArgb(200, 200, 200);
-            createdPanel.ShadowDecoration.CustomizableEdges = customizableEdges20;
-            createdPanel.ShadowDecoration.Depth = 2;
-            createdPanel.ShadowDecoration.Enabled = true;
-            createdPanel.Size = new Size(180, 110);
-            createdPanel.TabIndex = 15;
+            memberTillPanel.BackColor = Color.Transparent;
+            memberTillPanel.BorderRadius = 12;
+            memberTillPanel.Controls.Add(lblMemberTillTitle);
+            memberTillPanel.Controls.Add(lblMemberTillValue);
+            memberTillPanel.CustomizableEdges = customizableEdges19;
+            memberTillPanel.FillColor = Color.FromArgb(245, 245, 245);
+            memberTillPanel.Location = new Point(189, 235);
+            memberTillPanel.Name = "memberTillPanel";
+            memberTillPanel.ShadowDecoration.Color = Color.FromArgb(200, 200, 200);
+            memberTillPanel.ShadowDecoration.CustomizableEdges = customizableEdges20;
+            memberTillPanel.ShadowDecoration.Depth = 2;
+            memberTillPanel.ShadowDecoration.Enabled = true;
+            memberTillPanel.Size = new Size(180, 110);
+            memberTillPanel.TabIndex = 15;
             // 
-            // lblAccountCreatedTitle
+            // lblMemberTillTitle
             // 
-            lblAccountCreatedTitle.AutoSize = true;
-            lblAccountCreatedTitle.Font = new Font("Segoe UI Semibold", 10F, FontStyle.Bold);
-            lblAccountCreatedTitle.Location = new Point(16, 12);
-            lblAccountCreatedTitle.Name = "lblAccountCreatedTitle";
-            lblAccountCreatedTitle.Size = new Size(85, 19);
-            lblAccountCreatedTitle.TabIndex = 0;
-            lblAccountCreatedTitle.Text = "Member Till";
+            lblMemberTillTitle.AutoSize = true;
+            lblMemberTillTitle.Font = new Font("Segoe UI Semibold", 10F, FontStyle.Bold);
+            lblMemberTillTitle.Location = new Point(16, 12);
+            lblMemberTillTitle.Name = "lblMemberTillTitle";
+            lblMemberTillTitle.Size = new Size(85, 19);
+            lblMemberTillTitle.TabIndex = 0;
+            lblMemberTillTitle.Text = "Member Till";
             // 
-            // lblAccountCreatedValue
+            // lblMemberTillValue
             // 
-            lblAccountCreatedValue.AutoSize = true;
-            lblAccountCreatedValue.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
-            lblAccountCreatedValue.ForeColor = Color.FromArgb(40, 52, 70);
-            lblAccountCreatedValue.Location = new Point(16, 44);
-            lblAccountCreatedValue.Name = "lblAccountCreatedValue";
-            lblAccountCreatedValue.Size = new Size(48, 25);
-            lblAccountCreatedValue.TabIndex = 1;
-            lblAccountCreatedValue.Text = "N/A";
+            lblMemberTillValue.AutoSize = true;
+            lblMemberTillValue.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
+            lblMemberTillValue.ForeColor = Color.FromArgb(40, 52, 70);
+            lblMemberTillValue.Location = new Point(16, 44);
+            lblMemberTillValue.Name = "lblMemberTillValue";
+            lblMemberTillValue.Size = new Size(48, 25);
+            lblMemberTillValue.TabIndex = 1;
+            lblMemberTillValue.Text = "N/A";
             // 
             // panel7
             // 
@@ -1377,8 +1377,8 @@ namespace WeltaRia.View.Account
             referralPanel.PerformLayout();
             bonusPanel.ResumeLayout(false);
             bonusPanel.PerformLayout();
-            createdPanel.ResumeLayout(false);
-            createdPanel.PerformLayout();
+            memberTillPanel.ResumeLayout(false);
+            memberTillPanel.PerformLayout();
             panel7.ResumeLayout(false);
             grpStoreCredit.ResumeLayout(false);
             grpStoreCredit.PerformLayout();
@@ -1476,9 +1476,9 @@ namespace WeltaRia.View.Account
         private Guna.UI2.WinForms.Guna2Panel bonusPanel;
         private Label lblReferralBonusTitle;
         private Label lblReferralBonusValue;
-        private Guna.UI2.WinForms.Guna2Panel createdPanel;
-        private Label lblAccountCreatedTitle;
-        private Label lblAccountCreatedValue;
+        private Guna.UI2.WinForms.Guna2Panel memberTillPanel;
+        private Label lblMemberTillTitle;
+        private Label lblMemberTillValue;
         private Guna.UI2.WinForms.Guna2Button guna2Button6;
         private Panel panel7;
         private Guna.UI2.WinForms.Guna2GroupBox grpStoreCredit;

@@ -190,14 +190,14 @@ namespace WeltaRia.View.Account
                 // day, full month name and four-digit year.
                 if(member.ExpiryDate >= DateOnly.FromDateTime(DateTime.Now).AddYears(3))
                 {
-                    lblAccountCreatedValue.Text = "Forever";
+                    lblMemberTillValue.Text = "Forever";
                 }
                 else if (member.ExpiryDate < DateOnly.FromDateTime(DateTime.Now))
                 {
-                    lblAccountCreatedValue.Text = "Expired!";
+                    lblMemberTillValue.Text = "Expired!";
                 }
                 else
-                    lblAccountCreatedValue.Text = member.ExpiryDate.ToString("dd MMMM yyyy") ?? "N/A";
+                    lblMemberTillValue.Text = member.ExpiryDate.ToString("dd MMMM yyyy") ?? "N/A";
                 lblDeviceAccessValue.Text = member.DeviceAccess.ToString();
                 lblDiscountValue.Text = member.Discount.ToString();
             }
@@ -228,11 +228,11 @@ namespace WeltaRia.View.Account
                     // data give the same label.
                     if (expiryDate >= DateOnly.FromDateTime(DateTime.Now).AddYears(3))
                     {
-                        lblAccountCreatedValue.Text = "Forever";
+                        lblMemberTillValue.Text = "Forever";
                     }
                     else
                     {
-                        lblAccountCreatedValue.Text = expiryDate >= DateOnly.FromDateTime(DateTime.Now)
+                        lblMemberTillValue.Text = expiryDate >= DateOnly.FromDateTime(DateTime.Now)
                             ? member.ExpiryDate.ToString("dd MMMM yyyy")
                             : "Expired!";
                     }
@@ -402,21 +402,20 @@ namespace WeltaRia.View.Account
 
         private void oldPsw_IconRightClick(object sender, EventArgs e)
         {
-            // All three password boxes share this handler, so it works on the sender. This local
-            // hides the oldPsw field.
-            var oldPsw = (Guna.UI2.WinForms.Guna2TextBox)sender;
+            // All three password boxes share this handler, so it works on the sender.
+            var passwordBox = (Guna.UI2.WinForms.Guna2TextBox)sender;
             // Toggle the password visibility
-            if (oldPsw.UseSystemPasswordChar)
+            if (passwordBox.UseSystemPasswordChar)
             {
                 // Show the password as plain text
-                oldPsw.UseSystemPasswordChar = false;
-                oldPsw.PasswordChar = '\0'; // Clear password masking char
+                passwordBox.UseSystemPasswordChar = false;
+                passwordBox.PasswordChar = '\0'; // Clear password masking char
             }
             else
             {
                 // Mask the password
-                oldPsw.UseSystemPasswordChar = true;
-                oldPsw.PasswordChar = '●'; // Set password masking char (optional, already set in design)
+                passwordBox.UseSystemPasswordChar = true;
+                passwordBox.PasswordChar = '●'; // Set password masking char (optional, already set in design)
             }
         }
 

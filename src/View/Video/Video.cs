@@ -136,82 +136,82 @@ namespace WeltaRia.View.Video
         }
         private void CreateSubjectButton(string subject)
         {
-            Guna.UI2.WinForms.Guna2Button guna2Button1 = new Guna.UI2.WinForms.Guna2Button();
-            guna2Button1.Animated = false;
-            guna2Button1.AutoRoundedCorners = true;
-            guna2Button1.BorderRadius = 18;
-            guna2Button1.DisabledState.BorderColor = System.Drawing.Color.DarkGray;
-            guna2Button1.DisabledState.CustomBorderColor = System.Drawing.Color.DarkGray;
-            guna2Button1.DisabledState.FillColor = System.Drawing.Color.FromArgb(169, 169, 169);
-            guna2Button1.DisabledState.ForeColor = System.Drawing.Color.FromArgb(141, 141, 141);
-            guna2Button1.FillColor = System.Drawing.Color.White;
-            guna2Button1.BorderThickness = 1;
-            guna2Button1.Font = new System.Drawing.Font("Segoe UI Semibold", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            guna2Button1.ForeColor = System.Drawing.Color.Black;
-            guna2Button1.Location = new System.Drawing.Point(3, 6);
-            guna2Button1.Name = "guna2Button1";
-            guna2Button1.Size = new System.Drawing.Size(148, 58);
-            guna2Button1.Tag = "";
-            guna2Button1.TabIndex = 4;
-            guna2Button1.Text = subject;
-            guna2Button1.Click += guna2Button1_Click;
+            Guna.UI2.WinForms.Guna2Button subjectButton = new Guna.UI2.WinForms.Guna2Button();
+            subjectButton.Animated = false;
+            subjectButton.AutoRoundedCorners = true;
+            subjectButton.BorderRadius = 18;
+            subjectButton.DisabledState.BorderColor = System.Drawing.Color.DarkGray;
+            subjectButton.DisabledState.CustomBorderColor = System.Drawing.Color.DarkGray;
+            subjectButton.DisabledState.FillColor = System.Drawing.Color.FromArgb(169, 169, 169);
+            subjectButton.DisabledState.ForeColor = System.Drawing.Color.FromArgb(141, 141, 141);
+            subjectButton.FillColor = System.Drawing.Color.White;
+            subjectButton.BorderThickness = 1;
+            subjectButton.Font = new System.Drawing.Font("Segoe UI Semibold", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            subjectButton.ForeColor = System.Drawing.Color.Black;
+            subjectButton.Location = new System.Drawing.Point(3, 6);
+            subjectButton.Name = "subjectButton";
+            subjectButton.Size = new System.Drawing.Size(148, 58);
+            subjectButton.Tag = "";
+            subjectButton.TabIndex = 4;
+            subjectButton.Text = subject;
+            subjectButton.Click += SubjectButton_Click;
 
 
             // RadioButton mode makes this button checkable. CheckedChanged keeps CurrentSubject in
             // step with that state.
-            guna2Button1.ButtonMode = Guna.UI2.WinForms.Enums.ButtonMode.RadioButton;
-            guna2Button1.CheckedState.BorderColor = System.Drawing.Color.FromArgb(255, 22, 22);
-            guna2Button1.CheckedState.FillColor = System.Drawing.Color.FromArgb(255, 22, 22);
-            guna2Button1.CheckedState.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            guna2Button1.CheckedState.ForeColor = System.Drawing.Color.White;
-            guna2Button1.Checked = false;
-            guna2Button1.AutoSize = true;
-            guna2Button1.CheckedChanged += Guna2Button1_CheckedChanged;
+            subjectButton.ButtonMode = Guna.UI2.WinForms.Enums.ButtonMode.RadioButton;
+            subjectButton.CheckedState.BorderColor = System.Drawing.Color.FromArgb(255, 22, 22);
+            subjectButton.CheckedState.FillColor = System.Drawing.Color.FromArgb(255, 22, 22);
+            subjectButton.CheckedState.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            subjectButton.CheckedState.ForeColor = System.Drawing.Color.White;
+            subjectButton.Checked = false;
+            subjectButton.AutoSize = true;
+            subjectButton.CheckedChanged += SubjectButton_CheckedChanged;
 
-            this.flowLayoutPanel2.Controls.Add(guna2Button1);
+            this.flowLayoutPanel2.Controls.Add(subjectButton);
         }
         private void CreateClassButton(string className)
         {
-            Guna.UI2.WinForms.Guna2Button guna2Button1 = new Guna.UI2.WinForms.Guna2Button();
-            guna2Button1.Animated = false;
-            guna2Button1.AutoRoundedCorners = true;
-            guna2Button1.BorderRadius = 18;
-            guna2Button1.DisabledState.BorderColor = System.Drawing.Color.DarkGray;
-            guna2Button1.DisabledState.CustomBorderColor = System.Drawing.Color.DarkGray;
-            guna2Button1.DisabledState.FillColor = System.Drawing.Color.FromArgb(169, 169, 169);
-            guna2Button1.DisabledState.ForeColor = System.Drawing.Color.FromArgb(141, 141, 141);
-            guna2Button1.FillColor = System.Drawing.Color.White;
-            guna2Button1.BorderThickness = 1;
-            guna2Button1.Font = new System.Drawing.Font("Segoe UI Semibold", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            guna2Button1.ForeColor = System.Drawing.Color.Black;
-            guna2Button1.Location = new System.Drawing.Point(3, 6);
-            guna2Button1.Name = "guna2Button1";
-            guna2Button1.Size = new System.Drawing.Size(148, 58);
-            guna2Button1.Tag = "";
-            guna2Button1.TabIndex = 4;
-            guna2Button1.Text = className;
-            guna2Button1.Click += guna2Button2_Click;
+            Guna.UI2.WinForms.Guna2Button classButton = new Guna.UI2.WinForms.Guna2Button();
+            classButton.Animated = false;
+            classButton.AutoRoundedCorners = true;
+            classButton.BorderRadius = 18;
+            classButton.DisabledState.BorderColor = System.Drawing.Color.DarkGray;
+            classButton.DisabledState.CustomBorderColor = System.Drawing.Color.DarkGray;
+            classButton.DisabledState.FillColor = System.Drawing.Color.FromArgb(169, 169, 169);
+            classButton.DisabledState.ForeColor = System.Drawing.Color.FromArgb(141, 141, 141);
+            classButton.FillColor = System.Drawing.Color.White;
+            classButton.BorderThickness = 1;
+            classButton.Font = new System.Drawing.Font("Segoe UI Semibold", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            classButton.ForeColor = System.Drawing.Color.Black;
+            classButton.Location = new System.Drawing.Point(3, 6);
+            classButton.Name = "classButton";
+            classButton.Size = new System.Drawing.Size(148, 58);
+            classButton.Tag = "";
+            classButton.TabIndex = 4;
+            classButton.Text = className;
+            classButton.Click += ClassButton_Click;
 
 
             // RadioButton mode makes this button checkable. CheckedChanged keeps CurrentClass in
             // step with that state.
-            guna2Button1.ButtonMode = Guna.UI2.WinForms.Enums.ButtonMode.RadioButton;
-            guna2Button1.CheckedState.BorderColor = System.Drawing.Color.FromArgb(255, 22, 22);
-            guna2Button1.CheckedState.FillColor = System.Drawing.Color.FromArgb(255, 22, 22);
-            guna2Button1.CheckedState.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            guna2Button1.CheckedState.ForeColor = System.Drawing.Color.White;
-            guna2Button1.Checked = false;
-            guna2Button1.AutoSize = true;
-            guna2Button1.CheckedChanged += Guna2Button2_CheckedChanged;
+            classButton.ButtonMode = Guna.UI2.WinForms.Enums.ButtonMode.RadioButton;
+            classButton.CheckedState.BorderColor = System.Drawing.Color.FromArgb(255, 22, 22);
+            classButton.CheckedState.FillColor = System.Drawing.Color.FromArgb(255, 22, 22);
+            classButton.CheckedState.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            classButton.CheckedState.ForeColor = System.Drawing.Color.White;
+            classButton.Checked = false;
+            classButton.AutoSize = true;
+            classButton.CheckedChanged += ClassButton_CheckedChanged;
 
-            this.flowLayoutPanel3.Controls.Add(guna2Button1);
+            this.flowLayoutPanel3.Controls.Add(classButton);
         }
 
         /// <summary>
         /// Any uncheck resets Tag to "", including one not caused by clicking this button. The next
         /// click on it then filters again rather than unfiltering.
         /// </summary>
-        private void Guna2Button2_CheckedChanged(object? sender, EventArgs e)
+        private void ClassButton_CheckedChanged(object? sender, EventArgs e)
         {
             var btn = sender as Guna2Button;
             if (btn is not null)
@@ -227,7 +227,7 @@ namespace WeltaRia.View.Video
                 }
             }
         }
-        private void guna2Button2_Click(object? sender, EventArgs e)
+        private void ClassButton_Click(object? sender, EventArgs e)
         {
             var btn = sender as Guna2Button;
             if (btn is not null)
@@ -241,7 +241,7 @@ namespace WeltaRia.View.Video
                 }
                 else
                 {
-                    // Unchecking first fires Guna2Button2_CheckedChanged, which empties
+                    // Unchecking first fires ClassButton_CheckedChanged, which empties
                     // CurrentClass. Unfilter then sees only the subject filter that is left; with
                     // the lines swapped it would still match on the class just cleared.
                     btn.Checked = false;
@@ -254,7 +254,7 @@ namespace WeltaRia.View.Video
         /// Any uncheck resets Tag to "", so the next click on this button filters again rather than
         /// unfiltering.
         /// </summary>
-        private void Guna2Button1_CheckedChanged(object? sender, EventArgs e)
+        private void SubjectButton_CheckedChanged(object? sender, EventArgs e)
         {
             var btn = sender as Guna2Button;
             if (btn is not null)
@@ -270,7 +270,7 @@ namespace WeltaRia.View.Video
                 }
             }
         }
-        private void guna2Button1_Click(object? sender, EventArgs e)
+        private void SubjectButton_Click(object? sender, EventArgs e)
         {
             var btn = sender as Guna2Button;
             if (btn is not null)
@@ -284,7 +284,7 @@ namespace WeltaRia.View.Video
                 }
                 else
                 {
-                    // Unchecking first empties CurrentSubject through Guna2Button1_CheckedChanged,
+                    // Unchecking first empties CurrentSubject through SubjectButton_CheckedChanged,
                     // so Unfilter works from the class filter alone.
                     btn.Checked = false;
                     Unfilter();
