@@ -109,11 +109,11 @@ namespace WeltaRia.View.Account
                         if (int.TryParse(res.Data.ReferralCount, out int referralCount))
                             stats.ReferralCount = referralCount;
 
-                        if (decimal.TryParse(res.Data.BookCost, out decimal bookCostt))
-                            stats.BookCost = bookCostt;
+                        if (decimal.TryParse(res.Data.BookCost, out decimal parsedBookCost))
+                            stats.BookCost = parsedBookCost;
 
-                        if (decimal.TryParse(res.Data.MembershipCost, out decimal membershipCostt))
-                            stats.MembershipCost = membershipCostt;
+                        if (decimal.TryParse(res.Data.MembershipCost, out decimal parsedMembershipCost))
+                            stats.MembershipCost = parsedMembershipCost;
                     }
                     
                 }
